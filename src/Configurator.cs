@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Text;
@@ -29,7 +30,7 @@ namespace Configurator
         private const int SignalStrengthThreshold = -105;
         private const int FormHeightTillStatus = 437;
         private const int FormHeightFull = 755;
-        private const string ProblematicRf = "MC5728V p2813300";
+        private const string ProblematicRf = "MC5728V P2813300";
 
         public static string FirmwareDirectory = "Firmware\\";  // The address directory name in Sling Shot.
         public static string ScriptsDirectory = "Scripts\\";    // The address directory name in Sling Shot.
@@ -430,13 +431,18 @@ namespace Configurator
                     Id = _socketIdCounter++
                 }
             };
+            // The HubSockets setting, when present, replaces the built-in addresses.
+            var configuredSockets = ConfigurationManager.AppSettings["HubSockets"];
+            if (string.IsNullOrEmpty(configuredSockets)) return;
+            _socketList.Clear();
+            PopulateSockets(configuredSockets.Split(','));
         }
 
         private void SetupSocketsAfterDownload()
         {
             // The list is replaced only after a download that returned at least one hub or base
             // entry. Otherwise the defaults stay in place.
-            if (IsDownloadComplete == false || _fieldHubs.FHs.Count + _fieldHubs.Bases.Count == 0)
+            if (IsDownloadSuccessful == false || _fieldHubs.FHs.Count + _fieldHubs.Bases.Count == 0)
             {
                 return;
             }
