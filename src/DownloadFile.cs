@@ -57,8 +57,8 @@ namespace Configurator
 
         private void Fetch(string url, string firmwareFolder, string scriptFolder, IEnumerable<FieldHubInfo> hubs)
         {
-            Directory.CreateDirectory(firmwareFolder);
-            Directory.CreateDirectory(scriptFolder);
+            Directory.CreateDirectory(LocalPath(firmwareFolder));
+            Directory.CreateDirectory(LocalPath(scriptFolder));
             foreach (var hub in hubs)
             {
                 // Sierra entries carry a firmware version, not a file.
@@ -70,13 +70,21 @@ namespace Configurator
         private void FetchFile(string url, string folder, string name)
         {
             var path = folder + name;
-            if (string.IsNullOrEmpty(name) || File.Exists(path)) return;
+            if (string.IsNullOrEmpty(name) || File.Exists(LocalPath(path))) return;
             SignalUiLog?.Invoke(this, new LogEventArgs { Data = "Downloading " + name });
             using (var client = new WebClient())
             {
-                client.DownloadFile(url + path.Replace('\\', '/'), path);
+                client.DownloadFile(url + path.Replace('\\', '/'), LocalPath(path));
             }
             Configurator.LogResponse("[" + nameof(FetchFile) + "]: Downloaded " + path);
+        }
+
+        /// <summary>
+        /// The form's paths use backslashes; this is the same path for the file system it runs on.
+        /// </summary>
+        internal static string LocalPath(string path)
+        {
+            return path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         private static string Get(string url)

@@ -374,12 +374,12 @@ namespace Configurator
         internal bool ApplyScript(string scriptFile)
         {
             var method = "[" + MethodBase.GetCurrentMethod().Name + "]: ";
-            if (!File.Exists(scriptFile))
+            if (!File.Exists(DownloadFile.LocalPath(scriptFile)))
             {
                 Configurator.LogResponse(method + "No script file " + scriptFile, true);
                 return false;
             }
-            var values = File.ReadAllLines(scriptFile).Where(l => l.Contains("=") && !l.StartsWith("#"))
+            var values = File.ReadAllLines(DownloadFile.LocalPath(scriptFile)).Where(l => l.Contains("=") && !l.StartsWith("#"))
                 .Select(l => l.Split(new[] { '=' }, 2)).Select(p => new KeyValuePair<string, string>(p[0].Trim(), p[1].Trim()))
                 .ToList();
             values.Add(new KeyValuePair<string, string>("SCRIPT", Path.GetFileNameWithoutExtension(scriptFile.Split('\\').Last())));
