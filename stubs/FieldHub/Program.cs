@@ -27,6 +27,7 @@ namespace FieldHub
         private readonly List<TcpClient> _clients = new List<TcpClient>();
         private TcpListener _at;
         private HttpListener _http;
+        private bool _stopped;
 
         public Dictionary<string, string> State { get; private set; }
         public int RebootMilliseconds { get; set; } = 5000;
@@ -58,6 +59,12 @@ namespace FieldHub
 
         public void Stop()
         {
+            _stopped = true;
+            Offline();
+        }
+
+        private void Offline()
+        {
             _http?.Close();
             _at?.Stop();
             lock (_clients)
@@ -75,10 +82,10 @@ namespace FieldHub
             new Thread(() =>
             {
                 Thread.Sleep(300);
-                Stop();
+                Offline();
                 Thread.Sleep(RebootMilliseconds);
                 afterBoot?.Invoke();
-                Start();
+                if (!_stopped) Start();
             }) { IsBackground = true }.Start();
         }
 

@@ -1,0 +1,110 @@
+using System.IO;
+using Configurator;
+using Xunit;
+
+namespace Configurator.Tests
+{
+    public class UploadTests
+    {
+        /// <summary>
+        /// A new current folder holding the Slingshot files, as DownloadFile leaves them.
+        /// </summary>
+        private static void UseDownloadedFiles()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Directory.SetCurrentDirectory(folder);
+            foreach (var file in Directory.GetFiles(Path.Combine(StandIns.Top, "stubs", "slingshot"), "*", SearchOption.AllDirectories))
+            {
+                var local = file.Substring(Path.Combine(StandIns.Top, "stubs", "slingshot").Length + 1);
+                Directory.CreateDirectory(Path.Combine(folder, Path.GetDirectoryName(local)));
+                File.Copy(file, Path.Combine(folder, local));
+            }
+        }
+
+        private static FieldHubs Data()
+        {
+            var fieldHubs = new FieldHubs();
+            fieldHubs.FHs.Add(new FieldHubInfo { Model = "BT-5800", Firmware = "BT-5800_4.2.1", Script = "BT-5800_GSM_v3.upd" });
+            fieldHubs.FHs.Add(new FieldHubInfo { Model = "BT-5600", Firmware = "BT-5600_3.8.2", Script = "BT-5600_CDMA_v2.upd" });
+            fieldHubs.FHs.Add(new FieldHubInfo { Model = "GX450", Firmware = "4.4.7", Script = "GX450_v1.upd" });
+            return fieldHubs;
+        }
+
+        [Fact]
+        public void FirmwareGoesByFtpAndTheHubComesBackOnIt()
+        {
+            UseDownloadedFiles();
+            var ftpFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var ftp = StandIns.StartPython("-m pyftpdlib -i 127.0.0.1 -p 21 -w -d " + ftpFolder, 21);
+            var hub = StandIns.StartHub("bt-gsm", ftpFolder);
+            try
+            {
+                var modem = StandIns.Connect(hub, Data());
+                ModemInfo.FirmwareFile = modem.GetAppFirmwareVersion();
+                Assert.True(modem.NeedsFirmwareUpdate());
+                Assert.True(new Upload(modem).UploadFirmware());
+                Assert.True(File.Exists(Path.Combine(ftpFolder, "BT-5800_4.2.1")));
+                StandIns.WaitForReboot(() => modem.ConnectModem() && modem.GatherDiagnostics() && ModemInfo.Firmware == "4.2.1");
+                Assert.Equal("4.2.1", ModemInfo.Firmware);
+                Assert.False(modem.NeedsFirmwareUpdate());
+
+                // A file that did not arrive is not installed.
+                ModemInfo.FirmwareFile = "Firmware\\field_hub\\BT-5800_9.9";
+                Assert.False(new Upload(modem).UploadFirmware());
+            }
+            finally
+            {
+                hub.Stop();
+                ftp.Stop();
+            }
+        }
+
+        [Fact]
+        public void ScriptMakesAnUnscriptedHubAskForThePassword()
+        {
+            UseDownloadedFiles();
+            var hub = StandIns.StartHub("bt-cdma");
+            try
+            {
+                var modem = StandIns.Connect(hub, Data());
+                Assert.False(global::Configurator.Configurator.ModemRequiresPassword);
+                ModemInfo.ScriptFile = modem.GetAppScriptVersion();
+                Assert.True(new Upload(modem).UploadScript());
+                Assert.True(modem.ConnectModem());
+                Assert.True(global::Configurator.Configurator.ModemRequiresPassword);
+                modem.GatherDiagnostics();
+                Assert.Equal(ModemInfo.GetCleanAppScript(), ModemInfo.Script);
+                Assert.Equal("1", ModemInfo.Roam);
+                Assert.False(modem.NeedsScriptUpdate());
+
+                ModemInfo.ScriptFile = "Scripts\\field_hub\\missing.upd";
+                Assert.False(new Upload(modem).UploadScript());
+            }
+            finally
+            {
+                hub.Stop();
+            }
+        }
+
+        [Fact]
+        public void SierraBootstrapWritesTheScriptOverMsci()
+        {
+            UseDownloadedFiles();
+            var hub = StandIns.StartHub("sierra");
+            try
+            {
+                var modem = StandIns.Connect(hub, Data());
+                Assert.True(modem.NeedsScriptUpdate());
+                Assert.True(modem.BootstrapDeviceMsci());
+                modem.GatherDiagnostics();
+                Assert.Equal("GX450_v1", ModemInfo.Script);
+                Assert.Equal("broadband", ModemInfo.ApnInConfig);
+                Assert.False(modem.NeedsScriptUpdate());
+            }
+            finally
+            {
+                hub.Stop();
+            }
+        }
+    }
+}
