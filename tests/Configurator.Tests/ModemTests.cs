@@ -6,22 +6,13 @@ namespace Configurator.Tests
 {
     public class ModemTests
     {
-        private static FieldHubs Data()
-        {
-            var fieldHubs = new FieldHubs();
-            fieldHubs.FHs.Add(new FieldHubInfo { Model = "BT-5800", Firmware = "BT-5800_4.2.1", Script = "BT-5800_GSM_v3.upd" });
-            fieldHubs.FHs.Add(new FieldHubInfo { Model = "GX450", Firmware = "4.4.7", Script = "GX450_v1.upd" });
-            fieldHubs.Bases.Add(new FieldHubInfo { Model = "BT-6800", Firmware = "BT-6800_5.0.1", Script = "BT-6800_base_v1.upd" });
-            return fieldHubs;
-        }
-
         [Fact]
         public void BlueTreeLogsInAndReadsDiagnostics()
         {
             var hub = StandIns.StartHub("bt-gsm");
             try
             {
-                var modem = StandIns.Connect(hub, Data());
+                var modem = StandIns.Connect(hub, StandIns.Data());
                 Assert.True(modem.LoggedIn);
                 Assert.False(modem.IsSierra);
                 Assert.True(global::Configurator.Configurator.ModemRequiresPassword);
@@ -79,7 +70,7 @@ namespace Configurator.Tests
             var hub = StandIns.StartHub("sierra");
             try
             {
-                var modem = StandIns.Connect(hub, Data());
+                var modem = StandIns.Connect(hub, StandIns.Data());
                 Assert.True(modem.IsSierra);
                 Assert.Equal(0, global::Configurator.Configurator.WrongPasswordCount);
                 Assert.Equal("GX450", ModemInfo.Model);

@@ -26,6 +26,19 @@ namespace Configurator.Tests
             return hub;
         }
 
+        /// <summary>
+        /// The update data of stubs/slingshot/hubs.json, as DownloadFile reads it.
+        /// </summary>
+        public static FieldHubs Data()
+        {
+            var fieldHubs = new FieldHubs();
+            fieldHubs.FHs.Add(new FieldHubInfo { Model = "BT-5800", Firmware = "BT-5800_4.2.1", Script = "BT-5800_GSM_v3.upd" });
+            fieldHubs.FHs.Add(new FieldHubInfo { Model = "BT-5600", Firmware = "BT-5600_3.8.2", Script = "BT-5600_CDMA_v2.upd" });
+            fieldHubs.FHs.Add(new FieldHubInfo { Model = "GX450", Firmware = "4.4.7", Script = "GX450_v1.upd" });
+            fieldHubs.Bases.Add(new FieldHubInfo { Model = "BT-6800", Firmware = "BT-6800_5.0.1", Script = "BT-6800_base_v1.upd" });
+            return fieldHubs;
+        }
+
         public static Modem Connect(FieldHub.Hub hub, FieldHubs fieldHubs = null)
         {
             var modem = new Modem(fieldHubs ?? new FieldHubs(), new SocketInfo { Ip = "127.0.0.1", Port = hub.IsMsci ? "8088" : "6070" });

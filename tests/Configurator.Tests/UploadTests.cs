@@ -21,15 +21,6 @@ namespace Configurator.Tests
             }
         }
 
-        private static FieldHubs Data()
-        {
-            var fieldHubs = new FieldHubs();
-            fieldHubs.FHs.Add(new FieldHubInfo { Model = "BT-5800", Firmware = "BT-5800_4.2.1", Script = "BT-5800_GSM_v3.upd" });
-            fieldHubs.FHs.Add(new FieldHubInfo { Model = "BT-5600", Firmware = "BT-5600_3.8.2", Script = "BT-5600_CDMA_v2.upd" });
-            fieldHubs.FHs.Add(new FieldHubInfo { Model = "GX450", Firmware = "4.4.7", Script = "GX450_v1.upd" });
-            return fieldHubs;
-        }
-
         [Fact]
         public void FirmwareGoesByFtpAndTheHubComesBackOnIt()
         {
@@ -39,7 +30,7 @@ namespace Configurator.Tests
             var hub = StandIns.StartHub("bt-gsm", ftpFolder);
             try
             {
-                var modem = StandIns.Connect(hub, Data());
+                var modem = StandIns.Connect(hub, StandIns.Data());
                 ModemInfo.FirmwareFile = modem.GetAppFirmwareVersion();
                 Assert.True(modem.NeedsFirmwareUpdate());
                 Assert.True(new Upload(modem).UploadFirmware());
@@ -66,7 +57,7 @@ namespace Configurator.Tests
             var hub = StandIns.StartHub("bt-cdma");
             try
             {
-                var modem = StandIns.Connect(hub, Data());
+                var modem = StandIns.Connect(hub, StandIns.Data());
                 Assert.False(global::Configurator.Configurator.ModemRequiresPassword);
                 ModemInfo.ScriptFile = modem.GetAppScriptVersion();
                 Assert.True(new Upload(modem).UploadScript());
@@ -93,7 +84,7 @@ namespace Configurator.Tests
             var hub = StandIns.StartHub("sierra");
             try
             {
-                var modem = StandIns.Connect(hub, Data());
+                var modem = StandIns.Connect(hub, StandIns.Data());
                 Assert.True(modem.NeedsScriptUpdate());
                 Assert.True(modem.BootstrapDeviceMsci());
                 modem.GatherDiagnostics();
