@@ -273,7 +273,7 @@ namespace Configurator
 
         private Dictionary<string, string> ReadBt()
         {
-            return ParseValues(Command("AT+BDIAG?").Where(l => l.StartsWith("+B")).Select(l => l.Substring(2)), ": ");
+            return ParseValues(Command("AT+BDIAG?").Where(l => l.StartsWith("+B")).Select(l => l.Substring(2)), ":");
         }
 
         private Dictionary<string, string> ReadMsci()
