@@ -2127,6 +2127,9 @@ namespace Configurator
                 MessageBox.Show(this, "This field hub cannot be configured. Please contact technical support.",
                                 "Unsupported model", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
+                // Under Mono the form's Application.DoEvents can take the quit message that
+                // Application.Exit posts, and the process would then stay on without a window.
+                Environment.Exit(0);
             }
         }
         #endregion // Background Worker methods
