@@ -187,8 +187,7 @@ namespace Configurator
             for (var attempt = 0; attempt < attempts; attempt++)
             {
                 reply.Append(SocketManager.GetMessage(waitCycles, true));
-                var lines = ReplyLines(reply.ToString());
-                if ((lines.Contains("OK") || lines.Contains("ERROR")) && reply.ToString().Contains(expected)) break;
+                if (SocketManager.HasFinalLine(reply.ToString()) && reply.ToString().Contains(expected)) break;
                 if (!SocketManager.IsSocketConnected()) break;
             }
             return ReplyLines(reply.ToString());
@@ -374,12 +373,13 @@ namespace Configurator
         internal bool ApplyScript(string scriptFile)
         {
             var method = "[" + MethodBase.GetCurrentMethod().Name + "]: ";
-            if (!File.Exists(DownloadFile.LocalPath(scriptFile)))
+            var localPath = DownloadFile.LocalPath(scriptFile);
+            if (!File.Exists(localPath))
             {
                 Configurator.LogResponse(method + "No script file " + scriptFile, true);
                 return false;
             }
-            var values = File.ReadAllLines(DownloadFile.LocalPath(scriptFile)).Where(l => l.Contains("=") && !l.StartsWith("#"))
+            var values = File.ReadAllLines(localPath).Where(l => l.Contains("=") && !l.StartsWith("#"))
                 .Select(l => l.Split(new[] { '=' }, 2)).Select(p => new KeyValuePair<string, string>(p[0].Trim(), p[1].Trim()))
                 .ToList();
             values.Add(new KeyValuePair<string, string>("SCRIPT", Path.GetFileNameWithoutExtension(scriptFile.Split('\\').Last())));

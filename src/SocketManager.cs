@@ -104,7 +104,10 @@ namespace Configurator
             return text.ToString();
         }
 
-        private static bool HasFinalLine(string text)
+        /// <summary>
+        /// True when a line of the text is the final "OK" or "ERROR".
+        /// </summary>
+        internal static bool HasFinalLine(string text)
         {
             foreach (var line in text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
