@@ -99,6 +99,10 @@ namespace FieldHub
                 case "RESET":
                     Reboot(null);
                     return null;
+                case "SCRIPT":
+                    // A hub reboots once it has taken a script, and comes back with its values.
+                    Reboot(null);
+                    break;
                 case "FACTORY":
                     State = new Dictionary<string, string>(_factory);
                     return null;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Configurator;
@@ -54,9 +55,15 @@ namespace Configurator.Tests
                     .GetField("_socketList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Assert.Equal(4, sockets.Count);
                 Assert.True(WaitFor(form, () => form.Controls["lblProblematicRf"].Visible, 1000));
-                // The un-scripted hub is bootstrapped with the data's script and then asks for the password.
+                // The un-scripted hub takes the data's script once, reboots and is logged in to with
+                // the script's password; a later pass finds the script up to date.
+                var log = (ListBox) form.Controls.Find("lstLog", true)[0];
+                Func<string, int> count = text => log.Items.Cast<object>().Count(i => i.ToString().Contains(text));
                 Assert.True(WaitFor(form, () => form.Controls["lblScript"].Text == "BT-5600_CDMA_v2", 20000));
-                Assert.Equal("bt-field-hub", hub.State["PASSWORD"]);
+                Assert.True(WaitFor(form, () => global::Configurator.Configurator.ModemRequiresPassword, 20000));
+                var rests = (int) form.Invoke((Func<int>) (() => count("No flags set")));
+                Assert.True(WaitFor(form, () => count("No flags set") > rests, 20000));
+                Assert.Equal(1, (int) form.Invoke((Func<int>) (() => count("Script update complete"))));
             }
             finally
             {

@@ -61,9 +61,9 @@ namespace Configurator.Tests
                 Assert.False(global::Configurator.Configurator.ModemRequiresPassword);
                 ModemInfo.ScriptFile = modem.GetAppScriptVersion();
                 Assert.True(new Upload(modem).UploadScript());
-                Assert.True(modem.ConnectModem());
+                // The hub reboots once it has taken the script.
+                StandIns.WaitForReboot(() => modem.ConnectModem() && modem.GatherDiagnostics());
                 Assert.True(global::Configurator.Configurator.ModemRequiresPassword);
-                modem.GatherDiagnostics();
                 Assert.Equal(ModemInfo.GetCleanAppScript(), ModemInfo.Script);
                 Assert.Equal("1", ModemInfo.Roam);
                 Assert.False(modem.NeedsScriptUpdate());
@@ -87,7 +87,7 @@ namespace Configurator.Tests
                 var modem = StandIns.Connect(hub, StandIns.Data());
                 Assert.True(modem.NeedsScriptUpdate());
                 Assert.True(modem.BootstrapDeviceMsci());
-                modem.GatherDiagnostics();
+                StandIns.WaitForReboot(modem.GatherDiagnostics);
                 Assert.Equal("GX450_v1", ModemInfo.Script);
                 Assert.Equal("broadband", ModemInfo.ApnInConfig);
                 Assert.False(modem.NeedsScriptUpdate());
