@@ -478,7 +478,7 @@ namespace Configurator
                 {
                     Ip = ipAndPort[0],
                     Port = ipAndPort[1],
-                    Id = _socketIdCounter
+                    Id = _socketIdCounter++
                 });
             }
         }
@@ -603,9 +603,9 @@ namespace Configurator
             }
             if (keyData == (Keys.F9 | Keys.Control))
             {
-                // Ctrl+F9 copies the visible log to the clipboard. The key still goes to the base
-                // handler.
-                Clipboard.SetText(string.Join("\r\n", lstLog.Items.Cast<string>()));
+                // Ctrl+F9 copies the visible log to the clipboard, which takes no empty text. The
+                // key still goes to the base handler.
+                if (lstLog.Items.Count > 0) Clipboard.SetText(string.Join("\r\n", lstLog.Items.Cast<string>()));
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
@@ -1542,7 +1542,8 @@ namespace Configurator
             LogMessagesFromThreads(null, logEventArgs);
             LogResponse(method + heading);
             // OTASP counts as accepted only if one response line equals "OK" exactly. Any other
-            // reply ends the step quietly and still returns true, so the pass continues.
+            // reply ends the step quietly, clears the request and still returns true, so the pass
+            // continues.
             var otaspResponse = _modem.CommandAndResponse("AT+BOTASP=\"*22899\"", 100, 10, "", 15);
             if (otaspResponse.ToList().Contains("OK"))
             {
@@ -1578,6 +1579,7 @@ namespace Configurator
             }
             else
             {
+                _forceOtasp = false;
                 WriteSubResponse("");
             }
             return true;
@@ -1965,8 +1967,9 @@ namespace Configurator
         private void modemWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // Naming the thread here labels log entries from the worker. It is set on every pass
-            // because each pass may run on a different pool thread.
-            Thread.CurrentThread.Name = "ModemWorker";
+            // because each pass may run on a different pool thread; a pool thread that kept its name
+            // from an earlier pass cannot be named again and keeps it.
+            try { Thread.CurrentThread.Name = "ModemWorker"; } catch (InvalidOperationException) { }
             var method = "[" + Thread.CurrentThread.Name + "]: ";
             _progressPercent = 1;
 

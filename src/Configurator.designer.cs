@@ -170,7 +170,7 @@ namespace Configurator
             // lblFirmware
             // 
             this.lblFirmware.AutoSize = true;
-            this.lblFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            this.lblFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblFirmware.Location = new System.Drawing.Point(141, 44);
             this.lblFirmware.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblFirmware.Name = "lblFirmware";

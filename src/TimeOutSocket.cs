@@ -7,22 +7,30 @@ namespace Configurator
 {
     class TimeOutSocket
     {
-        private static readonly ManualResetEvent TimeoutObject = new ManualResetEvent(false);
+        // One connect attempt with its own signal and result, so a late callback from an attempt
+        // that timed out cannot answer for a later one.
+        private class ConnectAttempt
+        {
+            public TcpClient Client;
+            public readonly ManualResetEvent TimeoutObject = new ManualResetEvent(false);
+            public bool IsConnectionSuccessful;
+        }
+
         public static bool Connect(IPEndPoint remoteEndPoint, int timeoutMSec)
         {
-            TimeoutObject.Reset();
             string serverIp = Convert.ToString(remoteEndPoint.Address);
             int serverPort = remoteEndPoint.Port;
             var tcpclient = new TcpClient();
+            var attempt = new ConnectAttempt { Client = tcpclient };
 
-            tcpclient.BeginConnect(serverIp, serverPort, CallBackMethod, tcpclient);
+            tcpclient.BeginConnect(serverIp, serverPort, CallBackMethod, attempt);
 
             // Returns false when the wait expires; the callback result is then ignored. The same
             // false comes back when the connect failed, so callers cannot tell a refusal from a
             // timeout.
-            if (TimeoutObject.WaitOne(timeoutMSec, false))
+            if (attempt.TimeoutObject.WaitOne(timeoutMSec, false))
             {
-                if (_isConnectionSuccessful)
+                if (attempt.IsConnectionSuccessful)
                 {
                     tcpclient.Close();
                     return true;
@@ -36,32 +44,30 @@ namespace Configurator
             return false;
         }
 
-        private static bool _isConnectionSuccessful = false;
-
         private static void CallBackMethod(IAsyncResult asyncresult)
         {
+            var attempt = (ConnectAttempt) asyncresult.AsyncState;
             try
             {
-                // Cleared first so a result left over from an earlier call never reads as success.
-                _isConnectionSuccessful = false;
-                var tcpclient = asyncresult.AsyncState as TcpClient;
+                attempt.IsConnectionSuccessful = false;
+                var tcpclient = attempt.Client;
 
                 if (tcpclient != null && tcpclient.Client != null)
                 {
                     // EndConnect throws when the connect failed, which leaves the flag false.
                     tcpclient.EndConnect(asyncresult);
-                    _isConnectionSuccessful = true;
+                    attempt.IsConnectionSuccessful = true;
                 }
             }
             catch (Exception)
             {
-                _isConnectionSuccessful = false;
+                attempt.IsConnectionSuccessful = false;
             }
             finally
             {
                 // Signals in every case, success or failure, so Connect stops waiting before the
                 // timeout.
-                TimeoutObject.Set();
+                attempt.TimeoutObject.Set();
             }
 
         }

@@ -64,6 +64,24 @@ namespace Configurator.Tests
                 var rests = (int) form.Invoke((Func<int>) (() => count("No flags set")));
                 Assert.True(WaitFor(form, () => count("No flags set") > rests, 20000));
                 Assert.Equal(1, (int) form.Invoke((Func<int>) (() => count("Script update complete"))));
+                // Ctrl+F9 copies the log panel, and passes over it once it has been cleared.
+                var press = typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal("Refreshed", (string) form.Invoke((Func<string>) (() =>
+                {
+                    log.Items.Clear();
+                    press.Invoke(form, new object[] { new Message(), Keys.Control | Keys.F9 });
+                    log.Items.Add("Refreshed");
+                    press.Invoke(form, new object[] { new Message(), Keys.Control | Keys.F9 });
+                    return Clipboard.GetText();
+                })));
+                // OTASP asked for (as the Activation box's Yes does) and refused by the hub is sent
+                // once; the pass after it rests again.
+                hub.State.Remove("OTASPPHONE");
+                typeof(global::Configurator.Configurator).GetField("_forceOtasp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                Assert.True(WaitFor(form, () => count("Sending AT+BOTASP") == 1, 20000));
+                rests = (int) form.Invoke((Func<int>) (() => count("No flags set")));
+                Assert.True(WaitFor(form, () => count("No flags set") > rests, 20000));
+                Assert.Equal(1, (int) form.Invoke((Func<int>) (() => count("Sending AT+BOTASP"))));
             }
             finally
             {
