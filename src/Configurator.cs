@@ -339,7 +339,7 @@ namespace Configurator
             _forceWifiEnableDisable = false;
             if (hideUiItems)
             {
-                _mUiContext.Post(new SendOrPostCallback(SetUiItemsVisibility), false);
+                _mUiContext.Post(SetUiItemsVisibility, false);
             }
         }
         #endregion // Methods - Reset operations
@@ -372,7 +372,7 @@ namespace Configurator
             if (!_fontLoaded) return;
             _font = new Font(_pfc.Families[0], 12);
             _boldFont = new Font(_pfc.Families[0], 12, FontStyle.Bold);
-            var labels = Controls.OfType<Label>().Cast<Control>().ToList();
+            var labels = Controls.OfType<Label>().ToList();
             foreach (var label in labels)
             {
                 label.Font = label.Name.EndsWith("Txt") ? _boldFont : _font;
@@ -910,8 +910,7 @@ namespace Configurator
             // -87. Text with two minus signs fails and gives -1000.
             var cleanNumber = Regex.Replace(signalString, "[^0-9-]", "");
             int signalStrength;
-            var success = int.TryParse(cleanNumber, out signalStrength);
-            if (!success) return SignalStrengthSuperLow;
+            if (!int.TryParse(cleanNumber, out signalStrength)) return SignalStrengthSuperLow;
             return signalStrength;
         }
 
@@ -1205,10 +1204,10 @@ namespace Configurator
         /// <returns>True if connection is good, false otherwise</returns>
         private bool ModemWorkerConnect()
         {
-            var HEADING = "Establishing connection";
+            var heading = "Establishing connection";
             var method = "[" + MethodBase.GetCurrentMethod().Name + "]: ";
-            modemWorker.ReportProgress(_progressPercent++, HEADING);
-            LogResponse(method + HEADING);
+            modemWorker.ReportProgress(_progressPercent++, heading);
+            LogResponse(method + heading);
             if (_modem.LoggedIn == false)
             {
                 LogResponse(method + "App is not logged into the modem");
@@ -1234,9 +1233,9 @@ namespace Configurator
                 Thread.Sleep(SleepModemThread);
                 return false;
             }
-            HEADING = "Established connection to field hub";
-            modemWorker.ReportProgress(_progressPercent++, HEADING);
-            LogResponse(method + HEADING);
+            heading = "Established connection to field hub";
+            modemWorker.ReportProgress(_progressPercent++, heading);
+            LogResponse(method + heading);
             return true;
         }
 
@@ -1403,12 +1402,12 @@ namespace Configurator
                 return true;
             }
 
-            var HEADING = "Setting APN";
-            modemWorker.ReportProgress(_progressPercent++, HEADING);
-            HEADING = "Setting APN to " + _newApn;
-            var logEventArgs = new LogEventArgs {Data = HEADING};
+            var heading = "Setting APN";
+            modemWorker.ReportProgress(_progressPercent++, heading);
+            heading = "Setting APN to " + _newApn;
+            var logEventArgs = new LogEventArgs {Data = heading};
             LogMessagesFromThreads(null, logEventArgs);
-            LogResponse(method + HEADING);
+            LogResponse(method + heading);
             // _newApn is emptied only on success. The user name and password fields keep their
             // values.
             if (_modem.SetApn(_newApn, _apnUsername, _apnPassword))
@@ -1421,10 +1420,10 @@ namespace Configurator
             }
             else
             {
-                HEADING = "Provisioning field hub not successful";
-                modemWorker.ReportProgress(_progressPercent++, HEADING);
-                LogResponse(method + HEADING);
-                WriteResponse(HEADING);
+                heading = "Provisioning field hub not successful";
+                modemWorker.ReportProgress(_progressPercent++, heading);
+                LogResponse(method + heading);
+                WriteResponse(heading);
                 _forceApn = false;
                 return false;
             }
@@ -1520,8 +1519,8 @@ namespace Configurator
 
             WriteSubResponse("Enabling watchdog");
             // The watchdog is enabled before OTASP, and OTASP is aborted if this fails.
-            var watchdogDisabled = _modem.SetWatchdogState(false);
-            if (!watchdogDisabled)
+            var watchdogEnabled = _modem.SetWatchdogState(false);
+            if (!watchdogEnabled)
             {
                 WriteSubResponse("Watchdog not enabled");
                 heading = "Could not enable watchdog before OTASP";
@@ -1705,7 +1704,7 @@ namespace Configurator
         /// </summary>
         private void ModemWorkerResetModem()
         {
-            var HEADING = "Reboot field hub";
+            var heading = "Reboot field hub";
             var method = "[" + MethodBase.GetCurrentMethod().Name + "]: ";
             if (!_forceReset)
             {
@@ -1713,8 +1712,8 @@ namespace Configurator
                 return;
             }
 
-            modemWorker.ReportProgress(_progressPercent++, HEADING);
-            LogResponse(method + HEADING);
+            modemWorker.ReportProgress(_progressPercent++, heading);
+            LogResponse(method + heading);
             if (!_modem.IssueReset())
             {
                 LogResponse(method + "Could not reboot modem");
@@ -1725,9 +1724,9 @@ namespace Configurator
             LogResponse(method + "Reboot issued");
             _forceReset = false;
 
-            HEADING = "Rebooting shortly";
-            modemWorker.ReportProgress(_progressPercent++, HEADING);
-            LogResponse(method + HEADING);
+            heading = "Rebooting shortly";
+            modemWorker.ReportProgress(_progressPercent++, heading);
+            LogResponse(method + heading);
         }
 
         /// <summary>
@@ -1737,7 +1736,7 @@ namespace Configurator
         /// </summary>
         private bool ModemWorkerFactoryResetBt()
         {
-            var HEADING = "Restoring defaults";
+            var heading = "Restoring defaults";
             var method = "[" + MethodBase.GetCurrentMethod().Name + "]: ";
             if (!_forceFactoryReset)
             {
@@ -1751,8 +1750,8 @@ namespace Configurator
                 return true;
             }
 
-            modemWorker.ReportProgress(_progressPercent++, HEADING);
-            LogResponse(method + HEADING);
+            modemWorker.ReportProgress(_progressPercent++, heading);
+            LogResponse(method + heading);
             if (!_modem.IssueFactoryDefault())
             {
                 LogResponse(method + "Could not reset modem to factory default");
@@ -1770,9 +1769,9 @@ namespace Configurator
             LogResponse(method + "Field hub reset to factory default");
             _forceFactoryReset = false;
 
-            HEADING = "Factory reset complete";
-            modemWorker.ReportProgress(_progressPercent++, HEADING);
-            LogResponse(method + HEADING);
+            heading = "Factory reset complete";
+            modemWorker.ReportProgress(_progressPercent++, heading);
+            LogResponse(method + heading);
             return true;
         }
 
