@@ -120,9 +120,8 @@ namespace Configurator
 				if (Model.Length == 0)
 					return "";
 				// The second space-separated word of Model is used only when Network is empty.
-				var bonusCode = Model.Split(' ').Length > 1 ? Model.Split(' ')[1] : "";
-				var clean = Network == "" ? bonusCode : Network.Replace(",", "").Trim();
-				return clean;
+				var modelNetwork = Model.Split(' ').Length > 1 ? Model.Split(' ')[1] : "";
+				return Network == "" ? modelNetwork : Network.Replace(",", "").Trim();
 			}
 			catch (Exception e)
 			{
@@ -207,19 +206,18 @@ namespace Configurator
 
 		public static bool IsSierraModel(string model = "")
 		{
-			var model2 = model;
 			if (model == "")
-				model2 = Model;
+				model = Model;
 
 			if (
-				model2.Contains("440") ||
-				model2.Contains("450") ||
-				model2.Contains("55")
+				model.Contains("440") ||
+				model.Contains("450") ||
+				model.Contains("55")
 			)
 			{
-				return model2.ToUpper().Contains("GX")
-				       || model2.ToUpper().Contains("ES")
-				       || model2.ToUpper().Contains("RV");
+				return model.ToUpper().Contains("GX")
+				       || model.ToUpper().Contains("ES")
+				       || model.ToUpper().Contains("RV");
 			}
 			return false;
 		}
