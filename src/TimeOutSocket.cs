@@ -18,12 +18,10 @@ namespace Configurator
 
         public static bool Connect(IPEndPoint remoteEndPoint, int timeoutMSec)
         {
-            string serverIp = Convert.ToString(remoteEndPoint.Address);
-            int serverPort = remoteEndPoint.Port;
             var tcpclient = new TcpClient();
             var attempt = new ConnectAttempt { Client = tcpclient };
 
-            tcpclient.BeginConnect(serverIp, serverPort, CallBackMethod, attempt);
+            tcpclient.BeginConnect(remoteEndPoint.Address.ToString(), remoteEndPoint.Port, CallBackMethod, attempt);
 
             // Returns false when the wait expires; the callback result is then ignored. The same
             // false comes back when the connect failed, so callers cannot tell a refusal from a
@@ -49,7 +47,6 @@ namespace Configurator
             var attempt = (ConnectAttempt) asyncresult.AsyncState;
             try
             {
-                attempt.IsConnectionSuccessful = false;
                 var tcpclient = attempt.Client;
 
                 if (tcpclient != null && tcpclient.Client != null)
